@@ -1,0 +1,24 @@
+using System.Reflection;
+using System.Text.RegularExpressions;
+
+internal class GlobalObjects
+{
+	// Fields
+	public static Regex EmailParser;
+	public static Regex HeaderParser;
+	public static MisnamedFilter.Settings Settings;
+	public static char[] DisplayNameTrimChars;
+	public static MethodInfo DecodeHeaderValue;
+
+	// Methods
+	public GlobalObjects()
+	{
+	}
+
+	static GlobalObjects()
+	{
+		// Characters stripped from both ends of a display name: spaces, newlines and either quote
+		// mark.
+		DisplayNameTrimChars = new char[] { ' ', '\n', '"', '\'' };
+	}
+}
