@@ -1,4 +1,4 @@
-namespace DividerPanel {
+namespace MisnamedFilter.Configurator.DividerPanel {
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
