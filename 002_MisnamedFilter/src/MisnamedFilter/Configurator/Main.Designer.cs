@@ -456,7 +456,7 @@ namespace MisnamedFilter.Configurator
 			// 
 			// optionsBox
 			// 
-			optionsBox.AutoSize = true;
+			optionsBox.AutoSize = false;
 			optionsBox.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			mainLayout.SetColumnSpan(optionsBox, 2);
 			optionsBox.Controls.Add(this.optionsLayout);
