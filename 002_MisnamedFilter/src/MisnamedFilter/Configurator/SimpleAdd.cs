@@ -243,6 +243,7 @@ namespace MisnamedFilter.Configurator {
 			// mOK
 			// 
 			this.mOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.mOK.Enabled = false;
 			this.mOK.Location = new System.Drawing.Point(193, 3);
 			this.mOK.Name = "mOK";
 			this.mOK.Size = new System.Drawing.Size(75, 23);
