@@ -101,6 +101,12 @@ namespace MisnamedFilter.Configurator
 		{
 			// Flags any running test to stop at its next pattern check before the new one starts.
 			AbortTest();
+			// Messages are pumped while waiting, so the aborted test's pending Invoke can run and it
+			// can set the event; the text is read afterwards, in case a newer one arrived meanwhile.
+			while (!mTestRunning.WaitOne(10))
+			{
+				Application.DoEvents();
+			}
 
 			TestParameters parameters;
 			parameters.EmailAddress = mEmailAddress.Text;
@@ -114,14 +120,6 @@ namespace MisnamedFilter.Configurator
 			}
 			// Copied so the worker thread iterates its own list rather than the parent's.
 			parameters.AddressSets = new List<AddressSet>(mParent.GetAddressSets());
-
-			// Taking the lock before waiting keeps the worker from holding it while this thread
-			// blocks, since the worker locks it around each Invoke; the wait ends once the aborted
-			// test has set the event.
-			lock (mTestRunning)
-			{
-				mTestRunning.WaitOne();
-			}
 
 			mAbortTest = false;
 			// Cleared only after the old test has finished, so no stale match lands in the new
