@@ -479,6 +479,8 @@ namespace MisnamedFilter.Configurator
 		{
 			Tester tester = new Tester(this);
 			mTesters.Add(tester);
+			// A closed tester is disposed, so it must leave the list that UpdateTesters reruns.
+			tester.FormClosed += delegate { mTesters.Remove(tester); };
 			tester.Show(this);
 		}
 
