@@ -20,7 +20,7 @@ export MONO_IOMAP=all
 log=$(mktemp)
 # A Tester that deadlocks would hang the run, so it is bounded.
 set +e
-timeout 20m dotnet test MisnamedFilter.slnx 2>&1 | tee "$log"
+{ dotnet build MisnamedFilter.slnx && timeout 20m dotnet test MisnamedFilter.slnx --no-build; } 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 sed -nE 's/^(Passed|Failed)! +- Failed: +([0-9]+), Passed: +([0-9]+).*/xunit: \3 passed, \2 failed/p' "$log"
