@@ -132,6 +132,7 @@ public class ConfiguratorTests : IDisposable {
 		Save(true, Set("Friends", "^ann@x\\.com$", "^Ann$"), Set("Old", "^old@x\\.com$"));
 		var main = Open();
 
+		Find<CheckBox>(main, "mAutoLearn").Checked = false;
 		Find<TextBox>(main, "mDescriptiveName").Text = "Pals";
 		Find<TextBox>(main, "mEmailAddressPattern").Text = "@x\\.com$";
 		Click(main, "mAddNamePattern");
@@ -146,6 +147,7 @@ public class ConfiguratorTests : IDisposable {
 		Assert.Equal(new[] { "Pals", "New" }, Find<ListBox>(main, "mAddressSets").Items.Cast<object>().Select(s => s.ToString()));
 		Click(main, "mOK");
 		Assert.True(main.IsDisposed);
+		Assert.False(new Settings().AutoLearn);
 		Assert.Equal(new[] { "Pals: @x\\.com$ | ^Ann$ ^Annie$", "New: ^new@y\\.com$ | " }, Saved());
 	}
 
