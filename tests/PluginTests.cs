@@ -89,9 +89,12 @@ public unsafe class PluginTests {
 
 		Learn(0, "To: Ann <ann@x.com>,\n\tBob <bob@x.com>\nReply-To: Eve <eve@x.com>\nBcc: Cy <cy@x.com>,\n Dee <dee@x.com>\n" +
 			"Cc: plain@x.com\n\nTo: Fay <fay@x.com>\n");
+		// With CRLF, a name folded onto its own line keeps no CR.
+		Learn(0, "Bcc: Zed\r\n <zed@x.com>\r\n\r\n");
 
-		Assert.Equal(new[] { "(auto) ann@x.com", "(auto) bob@x.com", "(auto) cy@x.com", "(auto) dee@x.com" },
+		Assert.Equal(new[] { "(auto) ann@x.com", "(auto) bob@x.com", "(auto) cy@x.com", "(auto) dee@x.com", "(auto) zed@x.com" },
 			GlobalObjects.Settings.AddressSets.Select(s => s.DescriptiveName));
+		Assert.Equal("^Zed$", GlobalObjects.Settings.AddressSets.Last().NamePatterns.Single());
 	}
 
 	[Fact]

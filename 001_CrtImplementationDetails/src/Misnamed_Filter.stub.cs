@@ -19,6 +19,6 @@ internal class GlobalObjects
 	{
 		// Characters stripped from both ends of a display name: spaces, newlines and either quote
 		// mark.
-		DisplayNameTrimChars = new char[] { ' ', '\n', '"', '\'' };
+		DisplayNameTrimChars = new char[] { ' ', '\r', '\n', '"', '\'' };
 	}
 }
