@@ -238,11 +238,36 @@ public class ConfiguratorTests : IDisposable {
 		foreach (string name in new[] { "A", "An", "Ann" }) {
 			Find<TextBox>(tester, "mDisplayName").Text = name;
 		}
-		PumpUntil(() => summary.Text.Contains("NOT"));
+		PumpUntil(() => summary.Text.Contains("NOT") && results.Nodes.Count > 0);
 		Assert.Equal("^Ann$", results.Nodes["Friends"].Nodes["^ann@x\\.com$"].Nodes.Cast<TreeNode>().Single().Text);
 
 		Find<TextBox>(main, "mNamePattern").Text = "^Bob$";
 		PumpUntil(() => summary.Text.Contains("WOULD"));
+
+		// Two changes while the pool is busy, so the first test's worker starts only after the
+		// second change: no stale match may land, and matching nothing says NOT.
+		var busy = new ManualResetEvent(false);
+		for (int i = 0; i < 100; i++) {
+			ThreadPool.QueueUserWorkItem(delegate { busy.WaitOne(); });
+		}
+		var release = new System.Windows.Forms.Timer { Interval = 300 };
+		release.Tick += delegate { release.Dispose(); busy.Set(); };
+		release.Start();
+		Find<TextBox>(tester, "mDisplayName").Text = "Eve";
+		Find<TextBox>(tester, "mEmailAddress").Text = "bob@y.com";
+		var settle = DateTime.Now.AddMilliseconds(1000);
+		PumpUntil(() => DateTime.Now > settle);
+		Assert.Empty(results.Nodes);
+		Assert.Contains("NOT", summary.Text);
+
+		// Closed while its worker waits to report a match, with a name match still to report: the
+		// close waits for the worker, so it never calls Invoke on the closed form (which ends the
+		// program; the test host swallows that), and the finished results are shown.
+		Find<TextBox>(tester, "mDisplayName").Text = "Bob";
+		Find<TextBox>(tester, "mEmailAddress").Text = "ann@x.com";
+		Thread.Sleep(200);
+		Click(tester, "mClose");
+		Assert.Equal("^Bob$", results.Nodes["Friends"].Nodes["^ann@x\\.com$"].Nodes.Cast<TreeNode>().Single().Text);
 	}
 
 	[Fact]

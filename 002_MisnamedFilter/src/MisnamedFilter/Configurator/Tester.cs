@@ -13,8 +13,8 @@ namespace MisnamedFilter.Configurator
 	public partial class Tester : Form
 	{
 		/// <summary>
-		/// Starts signalled so the first BeginTest does not block; PerformTest resets it while
-		/// running and sets it when done.
+		/// Starts signalled so the first BeginTest does not block; BeginTest resets it as it
+		/// queues a test and PerformTest sets it when done.
 		/// </summary>
 		private ManualResetEvent mTestRunning = new ManualResetEvent(true);
 		private Main mParent;
@@ -51,6 +51,12 @@ namespace MisnamedFilter.Configurator
 		{
 			base.OnClosing(e);
 			AbortTest();
+			// Waits, pumping messages, for the aborted test to end, so its worker never calls Invoke
+			// on the closed form.
+			while (!mTestRunning.WaitOne(10))
+			{
+				Application.DoEvents();
+			}
 		}
 
 		private void mClose_Click(object sender, EventArgs e)
@@ -125,7 +131,11 @@ namespace MisnamedFilter.Configurator
 			// Cleared only after the old test has finished, so no stale match lands in the new
 			// tree.
 			mResults.Nodes.Clear();
+			UpdateSummary();
 
+			// Reset here, not on the worker, so a BeginTest that comes before the worker starts
+			// still waits for this test.
+			mTestRunning.Reset();
 			ThreadPool.QueueUserWorkItem(PerformTest, parameters);
 		}
 
@@ -148,10 +158,6 @@ namespace MisnamedFilter.Configurator
 
 		private void PerformTest(object state)
 		{
-			// Runs on the worker, so a BeginTest that arrives before this line will not wait for
-			// this test.
-			mTestRunning.Reset();
-
 			TestParameters parameters = (TestParameters)state;
 			foreach (var addressSet in parameters.AddressSets)
 			{
@@ -242,7 +248,7 @@ namespace MisnamedFilter.Configurator
 				addressPatternNode.ForeColor = mResults.ForeColor;
 				if (!addressPatternNode.Nodes.ContainsKey(namePattern))
 				{
-					addressPatternNode.Nodes.Add(namePattern);
+					addressPatternNode.Nodes.Add(namePattern, namePattern);
 					addressPatternNode.Expand();
 				}
 			}
