@@ -69,6 +69,17 @@ public class ConfiguratorTests : IDisposable {
 		}
 	}
 
+	/// <summary>Keeps the thread pool busy for the given time, so a test queued meanwhile starts late.</summary>
+	static void HoldThePool(int milliseconds) {
+		var busy = new ManualResetEvent(false);
+		for (int i = 0; i < 100; i++) {
+			ThreadPool.QueueUserWorkItem(delegate { busy.WaitOne(); });
+		}
+		var release = new System.Windows.Forms.Timer { Interval = milliseconds };
+		release.Tick += delegate { release.Dispose(); busy.Set(); };
+		release.Start();
+	}
+
 	/// <summary>Fills in the next Simple Add dialog from inside its modal loop and presses OK.</summary>
 	static bool SimpleAdd(Main main, string address, string name) {
 		bool okWhileEmpty = true;
@@ -246,13 +257,7 @@ public class ConfiguratorTests : IDisposable {
 
 		// Two changes while the pool is busy, so the first test's worker starts only after the
 		// second change: no stale match may land, and matching nothing says NOT.
-		var busy = new ManualResetEvent(false);
-		for (int i = 0; i < 100; i++) {
-			ThreadPool.QueueUserWorkItem(delegate { busy.WaitOne(); });
-		}
-		var release = new System.Windows.Forms.Timer { Interval = 300 };
-		release.Tick += delegate { release.Dispose(); busy.Set(); };
-		release.Start();
+		HoldThePool(300);
 		Find<TextBox>(tester, "mDisplayName").Text = "Eve";
 		Find<TextBox>(tester, "mEmailAddress").Text = "bob@y.com";
 		var settle = DateTime.Now.AddMilliseconds(1000);
@@ -284,13 +289,20 @@ public class ConfiguratorTests : IDisposable {
 		Assert.StartsWith("! Regex Error in Address Pattern \"(\"", results.Nodes["Broken"].Nodes[0].Text);
 		Assert.StartsWith("! Regex Error in Name Pattern \"[\"", results.Nodes["Friends"].Nodes[0].Nodes[0].Text);
 
-		// A closed tester is disposed and must not rerun (its worker's Invoke would end the program),
-		// so its results stay as they were.
-		Click(tester, "mClose");
+		// Closed while a change waits for a held-back test: the close waits for that test, which
+		// shows its first entry as it stops. A closed tester is disposed and starts no test, for
+		// that change or a rerun (its worker's Invoke would end the program), so the entry stays.
+		HoldThePool(300);
+		var close = new System.Windows.Forms.Timer { Interval = 100 };
+		close.Tick += delegate { close.Dispose(); Click(tester, "mClose"); };
+		close.Start();
+		Find<TextBox>(tester, "mDisplayName").Text = "Anna";
+		Find<TextBox>(tester, "mDisplayName").Text = "Ann";
+		Assert.True(tester.IsDisposed);
 		Find<TextBox>(main, "mNamePattern").Text = "^Bob$";
 		var settle = DateTime.Now.AddMilliseconds(500);
 		PumpUntil(() => DateTime.Now > settle);
-		Assert.Equal(2, results.Nodes.Count);
+		Assert.Equal("Broken", results.Nodes.Cast<TreeNode>().Single().Text);
 	}
 
 	[Fact]

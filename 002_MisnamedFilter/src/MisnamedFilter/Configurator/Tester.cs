@@ -118,8 +118,8 @@ namespace MisnamedFilter.Configurator
 			parameters.EmailAddress = mEmailAddress.Text;
 			parameters.DisplayName = mDisplayName.Text;
 			// A test needs both an address and a name; with either empty the tree keeps the old
-			// results.
-			if (string.IsNullOrEmpty(parameters.EmailAddress) ||
+			// results. A close handled while waiting has disposed the form, so it starts none.
+			if (IsDisposed || string.IsNullOrEmpty(parameters.EmailAddress) ||
 				string.IsNullOrEmpty(parameters.DisplayName))
 			{
 				return;
