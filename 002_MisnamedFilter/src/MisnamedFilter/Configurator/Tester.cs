@@ -50,13 +50,8 @@ namespace MisnamedFilter.Configurator
 		protected override void OnClosing(CancelEventArgs e)
 		{
 			base.OnClosing(e);
+			// Waits for the aborted test to end, so its worker never calls Invoke on the closed form.
 			AbortTest();
-			// Waits, pumping messages, for the aborted test to end, so its worker never calls Invoke
-			// on the closed form.
-			while (!mTestRunning.WaitOne(10))
-			{
-				Application.DoEvents();
-			}
 		}
 
 		private void mClose_Click(object sender, EventArgs e)
@@ -105,14 +100,9 @@ namespace MisnamedFilter.Configurator
 
 		internal void BeginTest()
 		{
-			// Flags any running test to stop at its next pattern check before the new one starts.
+			// Stops any running test before the new one starts; the text is read afterwards, in case a
+			// newer one arrived meanwhile.
 			AbortTest();
-			// Messages are pumped while waiting, so the aborted test's pending Invoke can run and it
-			// can set the event; the text is read afterwards, in case a newer one arrived meanwhile.
-			while (!mTestRunning.WaitOne(10))
-			{
-				Application.DoEvents();
-			}
 
 			TestParameters parameters;
 			parameters.EmailAddress = mEmailAddress.Text;
@@ -153,7 +143,13 @@ namespace MisnamedFilter.Configurator
 
 		private void AbortTest()
 		{
+			// Flags any running test to stop at its next pattern check and waits for it to end.
+			// Messages are pumped while waiting, so its pending Invoke can run and it can set the event.
 			mAbortTest = true;
+			while (!mTestRunning.WaitOne(10))
+			{
+				Application.DoEvents();
+			}
 		}
 
 		private void PerformTest(object state)
