@@ -3,17 +3,11 @@ using System.Text.RegularExpressions;
 
 internal class GlobalObjects
 {
-	// Fields
 	public static Regex EmailParser;
 	public static Regex HeaderParser;
 	public static MisnamedFilter.Settings Settings;
 	public static char[] DisplayNameTrimChars;
 	public static MethodInfo DecodeHeaderValue;
-
-	// Methods
-	public GlobalObjects()
-	{
-	}
 
 	static GlobalObjects()
 	{

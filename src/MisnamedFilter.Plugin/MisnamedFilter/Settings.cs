@@ -9,11 +9,9 @@ namespace MisnamedFilter
 {
     internal class Settings
     {
-        // Fields
         public List<AddressSet> AddressSets;
         public bool AutoLearn;
 
-        // Methods
         public Settings()
         {
             Reload();
@@ -25,7 +23,7 @@ namespace MisnamedFilter
             // auto-learn on.
             AddressSets = new List<AddressSet>();
             AutoLearn = true;
-            string filename = Path.Combine(GetSettingsFolder(), "Misnamed Filter.settings.xml");
+            string filename = GetFileName();
             if (File.Exists(filename))
             {
                 XmlDocument xmlDoc = new XmlDocument();
@@ -70,10 +68,7 @@ namespace MisnamedFilter
             }
             catch (Exception exception)
             {
-                // Recomputes the same path as GetFileName for the message.
-                string filename = Path.Combine(GetSettingsFolder(), "Misnamed Filter.settings.xml");
-
-                MessageBox.Show(string.Format("Could not save settings file to:\n\n  {0}\n\n{1}", filename, exception.Message));
+                MessageBox.Show(string.Format("Could not save settings file to:\n\n  {0}\n\n{1}", GetFileName(), exception.Message));
             }
         }
 
@@ -82,7 +77,7 @@ namespace MisnamedFilter
             string folder;
             // ConfigDir defaults to 1 when absent, so the plug-in's own folder is used unless the
             // value is exactly 0.
-            if (((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Spamihilator", "ConfigDir", (int)1)) == 0)
+            if ((int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Spamihilator", "ConfigDir", 1) == 0)
             {
                 folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"Spamihilator\plugins");
             }
