@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -44,7 +43,6 @@ class Module1 {
 
 	internal static unsafe void config(HWND__ *parent) {
 		DirectoryInfo settingsFolder;
-		Exception e = null;
 
 		// The settings file is kept in this folder, so it must exist before Save writes to it or
 		// an editor opens the file.
@@ -54,8 +52,7 @@ class Module1 {
 		if (!settingsFolder.Exists) {
 			try {
 				settingsFolder.Create();
-			} catch (Exception ex) {
-				e = ex;
+			} catch (Exception e) {
 				// Stops here, because without the folder neither the save nor either editor can
 				// work.
 				MessageBox.Show($"Could not create settings folder folder:\n\n {settingsFolder}\n\n{e.Message}");
@@ -86,9 +83,8 @@ class Module1 {
 		var group = match.Groups["name"];
 
 		if (group.Success) {
-			// Trims both ends with the same characters, so quotes around a display name are
-			// removed.
-			return group.Value.TrimEnd(GlobalObjects.DisplayNameTrimChars).TrimStart(GlobalObjects.DisplayNameTrimChars);
+			// Quotes around a display name are removed.
+			return group.Value.Trim(GlobalObjects.DisplayNameTrimChars);
 		}
 		return null;
 	}
@@ -100,10 +96,7 @@ class Module1 {
 	internal static string DecodeHeaderValue(string value) {
 		if (GlobalObjects.DecodeHeaderValue != null) {
 			try {
-				object[] args = new object[1];
-
-				args[0] = value;
-				return (string)GlobalObjects.DecodeHeaderValue.Invoke(null, args);
+				return (string)GlobalObjects.DecodeHeaderValue.Invoke(null, new object[] { value });
 			} catch (Exception) {
 				// No action - proceed to letting the decoding fail normally
 			}
@@ -124,7 +117,6 @@ class Module1 {
 	/// happens.
 	/// </summary>
 	internal static unsafe int onLearn(short flag, sbyte *messageText) {
-		IEnumerator enumerator = null;
 		AddressSet addresses = null;
 
 		if (flag == 0 && GlobalObjects.Settings.AutoLearn) {
@@ -142,101 +134,80 @@ class Module1 {
 			if (headerEndIndex > -1) {
 				var settingsChanged = false;
 				var headers = startOfContents.Substring(0, headerEndIndex);
-				IEnumerator headerMatches = GlobalObjects.HeaderParser.Matches(headers).GetEnumerator();
+				foreach (Match headerMatch in GlobalObjects.HeaderParser.Matches(headers)) {
+					foreach (Match match in GlobalObjects.EmailParser.Matches(GetHeaderBody(headerMatch))) {
+						var displayName = GetDisplayName(match);
 
-				try {
-					while (headerMatches.MoveNext()) {
-						var headerMatch = (Match)headerMatches.Current;
-						enumerator = GlobalObjects.EmailParser.Matches(GetHeaderBody(headerMatch)).GetEnumerator();
-						try {
-							while (enumerator.MoveNext()) {
-								var match = (Match)enumerator.Current;
-								var displayName = GetDisplayName(match);
+						if (!string.IsNullOrEmpty(displayName)) {
+							var decodedDisplayName = DecodeHeaderValue(displayName);
+							var address = GetAddress(match);
 
-								if (!string.IsNullOrEmpty(displayName)) {
-									var decodedDisplayName = DecodeHeaderValue(displayName);
-									var address = GetAddress(match);
-
-									// The address goes to the first set with a matching pattern;
-									// invalid patterns are skipped rather than aborting the
-									// message.
-									addresses = null;
-									// Check first to see if the address is in any of the lists
-									foreach (var addressSet in GlobalObjects.Settings.AddressSets) {
-										foreach (var pattern in addressSet.AddressPatterns) {
-											if (!string.IsNullOrEmpty(pattern)) {
-												try {
-													if (Regex.IsMatch(address, pattern, RegexOptions.ExplicitCapture | RegexOptions.IgnoreCase)) {
-														addresses = addressSet;
-														break;
-													}
-												} catch (ArgumentException) {
-													// Gracefully ignore invalid regexes
-												}
-											}
-											if (addresses != null) {
+							// The address goes to the first set with a matching pattern;
+							// invalid patterns are skipped rather than aborting the
+							// message.
+							addresses = null;
+							// Check first to see if the address is in any of the lists
+							foreach (var addressSet in GlobalObjects.Settings.AddressSets) {
+								foreach (var pattern in addressSet.AddressPatterns) {
+									if (!string.IsNullOrEmpty(pattern)) {
+										try {
+											if (Regex.IsMatch(address, pattern, RegexOptions.ExplicitCapture | RegexOptions.IgnoreCase)) {
+												addresses = addressSet;
 												break;
 											}
+										} catch (ArgumentException) {
+											// Gracefully ignore invalid regexes
 										}
-										if (addresses != null) {
+									}
+									if (addresses != null) {
+										break;
+									}
+								}
+								if (addresses != null) {
+									break;
+								}
+							}
+
+							// If not, create a new set for it
+							if (addresses == null) {
+								addresses = new AddressSet();
+								addresses.DescriptiveName = $"(auto) {address}";
+								// The escaped, anchored pattern matches only this exact
+								// address, ignoring case.
+								addresses.AddressPatterns.Add($"^{Regex.Escape(address)}$");
+
+								GlobalObjects.Settings.AddressSets.Add(addresses);
+
+								// Don't need to save here - it will get saved in the foreach loop below if the name isn't already in there
+							}
+
+							// Check whether the name is already in there or not
+							var found = false;
+
+							foreach (var pattern in addresses.NamePatterns) {
+								if (!string.IsNullOrEmpty(pattern)) {
+									try {
+										// Both the raw and the decoded name are tried, so a
+										// set holding either form counts as already known.
+										if (Regex.IsMatch(displayName, pattern, RegexOptions.ExplicitCapture | RegexOptions.IgnoreCase) ||
+											Regex.IsMatch(decodedDisplayName, pattern, RegexOptions.ExplicitCapture | RegexOptions.IgnoreCase)) {
+											found = true;
 											break;
 										}
-									}
-
-									// If not, create a new set for it
-									if (addresses == null) {
-										addresses = new AddressSet();
-										addresses.DescriptiveName = $"(auto) {address}";
-										// The escaped, anchored pattern matches only this exact
-										// address, ignoring case.
-										addresses.AddressPatterns.Add($"^{Regex.Escape(address)}$");
-
-										GlobalObjects.Settings.AddressSets.Add(addresses);
-
-										// Don't need to save here - it will get saved in the foreach loop below if the name isn't already in there
-									}
-
-									// Check whether the name is already in there or not
-									var found = false;
-
-									foreach (var pattern in addresses.NamePatterns) {
-										if (!string.IsNullOrEmpty(pattern)) {
-											try {
-												// Both the raw and the decoded name are tried, so a
-												// set holding either form counts as already known.
-												if (Regex.IsMatch(displayName, pattern, RegexOptions.ExplicitCapture | RegexOptions.IgnoreCase) ||
-													Regex.IsMatch(decodedDisplayName, pattern, RegexOptions.ExplicitCapture | RegexOptions.IgnoreCase)) {
-													found = true;
-													break;
-												}
-											} catch (ArgumentException) {
-												// Gracefully ignore invalid regexes
-											}
-										}
-									}
-
-									// If not, add it - and remember to save it when we're done.
-									if (!found) {
-										// The decoded name is stored, so one learned from an
-										// encoded header later matches its decoded form too.
-										addresses.NamePatterns.Add($"^{Regex.Escape(decodedDisplayName)}$");
-										settingsChanged = true;
+									} catch (ArgumentException) {
+										// Gracefully ignore invalid regexes
 									}
 								}
 							}
-						} finally {
-							var disposable = enumerator as IDisposable;
 
-							if (disposable != null) {
-								disposable.Dispose();
+							// If not, add it - and remember to save it when we're done.
+							if (!found) {
+								// The decoded name is stored, so one learned from an
+								// encoded header later matches its decoded form too.
+								addresses.NamePatterns.Add($"^{Regex.Escape(decodedDisplayName)}$");
+								settingsChanged = true;
 							}
 						}
-					}
-				} finally {
-					var disposable = headerMatches as IDisposable;
-
-					if (disposable != null) {
-						disposable.Dispose();
 					}
 				}
 				// Saves once per message, and only when a name was added.
