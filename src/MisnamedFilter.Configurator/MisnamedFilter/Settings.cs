@@ -38,8 +38,7 @@ namespace MisnamedFilter {
 				if(doc != null) {
 					mAutoLearn = XmlConvert.ToBoolean(doc.DocumentElement.GetAttribute("autoLearn"));
 					foreach(XmlElement xmlAddressSet in doc.DocumentElement.SelectNodes("AddressSet")) {
-						AddressSet addressSet = new AddressSet(xmlAddressSet);
-						mAddressSets.Add(addressSet);
+						mAddressSets.Add(new AddressSet(xmlAddressSet));
 					}
 				}
 			}

@@ -262,7 +262,7 @@ namespace MisnamedFilter.Configurator
 					{
 						set.AddressPatterns[index] = newValue;
 						mSuspendSelectionTracking = true;
-						mEmailAddressPatterns.Items[index] = (object)newValue;
+						mEmailAddressPatterns.Items[index] = newValue;
 						mSuspendSelectionTracking = false;
 						this.UpdateTesters();
 					}
@@ -283,7 +283,7 @@ namespace MisnamedFilter.Configurator
 					{
 						set.NamePatterns[index] = newValue;
 						mSuspendSelectionTracking = true;
-						mNamePatterns.Items[index] = (object)newValue;
+						mNamePatterns.Items[index] = newValue;
 						mSuspendSelectionTracking = false;
 						this.UpdateTesters();
 					}
@@ -514,10 +514,7 @@ namespace MisnamedFilter.Configurator
 
 		private static string GetHelpFilePath()
 		{
-			string path = typeof(Main).Assembly.Location;
-			string directory = Path.GetDirectoryName(path);
-			string helpFile = "readme.html";
-			return Path.Combine(directory, helpFile);
+			return Path.Combine(Path.GetDirectoryName(typeof(Main).Assembly.Location), "readme.html");
 		}
 
 		private static readonly Font sDefaultFont = new Font("MS Shell Dlg 2", 8.0f);

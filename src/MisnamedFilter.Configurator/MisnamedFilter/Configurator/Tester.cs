@@ -166,10 +166,9 @@ namespace MisnamedFilter.Configurator
 						{
 							lock (mTestRunning)
 							{
-								var mf = new MatchFound(OnMatchFound);
 								// A null name pattern records an address match alone, which
 								// OnMatchFound shows in red as spam.
-								Invoke(mf, new object[] { addressSet.DescriptiveName, addressPattern, null });
+								Invoke(new MatchFound(OnMatchFound), new object[] { addressSet.DescriptiveName, addressPattern, null });
 							}
 
 							foreach (var namePattern in addressSet.NamePatterns)
@@ -184,8 +183,7 @@ namespace MisnamedFilter.Configurator
 									{
 										lock (mTestRunning)
 										{
-											var mf = new MatchFound(OnMatchFound);
-											Invoke(mf, new object[] { addressSet.DescriptiveName, addressPattern, namePattern });
+											Invoke(new MatchFound(OnMatchFound), new object[] { addressSet.DescriptiveName, addressPattern, namePattern });
 										}
 									}
 								}
@@ -193,8 +191,7 @@ namespace MisnamedFilter.Configurator
 								{
 									lock (mTestRunning)
 									{
-										var mf = new MatchFound(OnMatchFound);
-										Invoke(mf, new object[] { addressSet.DescriptiveName, addressPattern, string.Format("! Regex Error in Name Pattern \"{0}\": {1}", namePattern, e.Message) });
+										Invoke(new MatchFound(OnMatchFound), new object[] { addressSet.DescriptiveName, addressPattern, string.Format("! Regex Error in Name Pattern \"{0}\": {1}", namePattern, e.Message) });
 									}
 								}
 								// The abort flag is checked after each pattern, so one slow regex
@@ -207,10 +204,9 @@ namespace MisnamedFilter.Configurator
 					{
 						lock (mTestRunning)
 						{
-							var mf = new MatchFound(OnMatchFound);
 							// An invalid address pattern is shown in place of the pattern with a
 							// null name, so it also counts toward spam.
-							Invoke(mf, new object[] { addressSet.DescriptiveName, string.Format("! Regex Error in Address Pattern \"{0}\": {1}", addressPattern, e.Message), null });
+							Invoke(new MatchFound(OnMatchFound), new object[] { addressSet.DescriptiveName, string.Format("! Regex Error in Address Pattern \"{0}\": {1}", addressPattern, e.Message), null });
 						}
 					}
 					if (mAbortTest) break;
