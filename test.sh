@@ -11,7 +11,8 @@ fi
 # Windows Forms needs a display.
 if [ -z "${DISPLAY:-}" ]; then
 	Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 &
-	trap "kill $!" EXIT
+	# An Xvfb already on :99 leaves ours exited, with nothing to kill.
+	trap "kill $! 2>/dev/null || true" EXIT
 	export DISPLAY=:99
 	sleep 1
 fi
